@@ -1,0 +1,45 @@
+using System;
+
+namespace com.mivenia.framework.gui.command
+{
+    #region Klassendefinition
+
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+    public class CommandHandlerAttribute : Attribute
+    {
+        #region Felder
+
+        private readonly string _mStrCommandName;
+        private readonly bool _mbOverLoadedHandler;
+
+        #endregion Felder
+
+        #region Konstruktoren
+
+
+
+        #endregion Konstruktoren
+
+        #region Properties
+
+        public string CommandName
+        {
+            get
+            {
+                return _mStrCommandName;
+            }
+        }
+
+        public bool IsOverloadedHandler
+        {
+            get
+            {
+                return _mbOverLoadedHandler;
+            }
+        }
+
+        #endregion Properties
+    }
+
+    #endregion Klassendefinition
+}

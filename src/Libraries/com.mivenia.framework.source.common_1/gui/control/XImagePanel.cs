@@ -1,0 +1,287 @@
+// --- IMPORTS ---
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+
+namespace com.mivenia.framework.gui.controls
+{
+    /// <summary>
+    /// CLASS XImagePanel.
+    /// </summary>
+    public partial class XImagePanel : UserControl
+    {
+        #region DECLARATIONS
+
+        #region Private fields
+
+        private float _mZoomFactor;                     // Actual zoom factor of the view
+        private int _mHOffset;                          // Scroll horizontal offset
+        private int _mVOffset;                          // Scroll vertical offset
+        private Size _mImageSize;                       // Outer view size
+        private Bitmap _mOutImage;                      // Outer image
+        private bool _mbDirty;                          // Flag if repaint needed
+        private IContainer components;
+        private HScrollBar hScrollBar;
+        private VScrollBar vScrollBar;
+        private InterpolationMode _mInterpolationMode;  // Parameter for drawing
+        private bool _mbUseMouseWheelForZoom;           // Flag to control mouse wheel
+        private bool _mbAutoToggleMouseWheelFunction;   // Flag to control mouse wheel auto toggling
+        private bool _mbKeepZoomSetting;                // Flag if to keep zoom
+        private bool _mbAutoFocusFlag;                  // Flag to provide auto focus
+
+        #endregion Private fields
+
+        #endregion DECLARATIONS
+
+        #region CTORS
+
+        /// <summary>
+        /// (0) Ctor of XImagePanel
+        /// </summary>
+        public XImagePanel()
+        {
+            InitializeComponent();
+
+            // Init fields
+            ZoomFactor = 1;
+            InterpolationMode = InterpolationMode.Default;
+
+            // Prevent flicker drawing
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true);
+            UpdateStyles();
+        }
+
+        #endregion CTORS
+
+        #region METHODS
+
+        /// <summary>
+        /// (0) Paint event
+        /// </summary>
+        private void PaintCanvas(Graphics lobjGraph)
+        {
+            // Set up image sizes and scrollbars
+            Rectangle srcRect = Utility.GetSourceImageRectangle(OutImage, ClientRectangle, mbtnZoomReal.Checked);
+            int w = ClientRectangle.Size.Width, h = ClientRectangle.Size.Height;
+
+            // Set up the drawing mode
+            lobjGraph.InterpolationMode = InterpolationMode;
+
+            // Set up the drawing attributes and draw the image using the ImageAttributes class.
+            Point[] deflectionImage =
+                {
+                    new Point(-HOffset, -VOffset),                                              //Destination zone
+                    new Point(-HOffset + (int) (w/ZoomFactor), -VOffset),
+                    new Point(-HOffset, -VOffset + (int) (h/ZoomFactor))
+                };
+
+            if (OutImage != null)
+            {
+                using (ImageAttributes ia = new ImageAttributes())
+                {
+                    ia.SetWrapMode(WrapMode.TileFlipXY);
+                    lobjGraph.DrawImage(OutImage, deflectionImage, srcRect, GraphicsUnit.Pixel, ia);
+                }
+            }
+            _mbDirty = false;
+        }
+
+        #endregion METHODS
+
+        #region Events related
+
+        /// <summary>
+        /// (0) Mouse hovering in
+        /// </summary>
+        private void OnCanvasMouseEnter(object sender, EventArgs e)
+
+        {
+            if (AutoFocus) Focus();
+        }
+
+        /// <summary>
+        /// (0) Mouse wheel scrolling
+        /// </summary>
+        private void OnMouseWheelScroll(object sender, MouseEventArgs e)
+        {
+            //Get the wheel data
+            int delta = (e.Delta > 0 ? 1 : -1) * SystemInformation.MouseWheelScrollLines;
+
+            switch (Control.ModifierKeys)
+            {
+                case Keys.None:
+                    if (UseMouseWheelForZoom)
+                        ZoomFactor = ZoomFactor * (1f + delta / 100f);
+                    else
+                        VOffset = VOffset - (delta * 16);
+                    break;
+                case Keys.Control:
+                    if (UseMouseWheelForZoom)
+                        VOffset = VOffset - (delta * 16);
+                    else
+                        ZoomFactor = ZoomFactor * (1f + delta / 100f);
+                    break;
+                case Keys.Shift:
+                    HOffset = HOffset - (delta * 16);
+                    break;
+            }
+
+            if (AutoToggleMouseWheeFunction)
+                UseMouseWheelForZoom = !UseMouseWheelForZoom;
+
+            Focus();
+        }
+
+        /// <summary>
+        /// (0) Control resizing event - does perform repaint if possible - flag usage!
+        /// </summary>
+        private void OnResize(object sender, EventArgs e)
+        {
+            this.AdjustSize();
+            this.Invalidate();
+        }
+
+        /// <summary>
+        /// (0) Scroll event
+        /// </summary>
+        private void OnScroll(object sender, ScrollEventArgs e)
+        {
+            this.ScrollChanged(e.OldValue, e.NewValue, (ScrollBar)sender);
+
+            Invalidate();
+        }
+
+        /// <summary>
+        /// (0) Draw on canvas event
+        /// </summary>
+        private void OnPaintEvent(object sender, PaintEventArgs e)
+        {
+            PaintCanvas(e.Graphics);
+        }
+
+        #endregion Events related
+
+        #region PROPERTIES
+
+        /// <summary>
+        /// (0) *NOM* Do auto-focus
+        /// </summary>
+        public bool AutoFocus
+        {
+            get { return _mbAutoFocusFlag; }
+            set { _mbAutoFocusFlag = value; }
+        }
+
+        /// <summary>
+        /// (0) *NOM* Zoom factor
+        /// </summary>
+        public float ZoomFactor
+        {
+            get { return _mZoomFactor; }
+
+            set
+            {
+                _mZoomFactor = value;
+                if (_mZoomFactor < 0.1f) _mZoomFactor = 0.1f;
+                if (_mZoomFactor > 100f) _mZoomFactor = 100f;
+                AdjustSize();
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// (0) *NOM* Canoas size
+        /// </summary>
+        public Size CanvasSize
+        {
+            get { return _mImageSize; }
+
+            set
+            {
+                if (value.Width < 10) value.Width = 10;
+                if (value.Height < 10) value.Height = 10;
+                _mImageSize = new Size(value.Width, value.Height);
+                AdjustSize();
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// (0) *NOM* Image
+        /// </summary>
+        public Bitmap Image
+        {
+            get { return OutImage; }
+
+            set
+            {
+                OutImage = value;
+                AdjustSize();
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// (0)
+        /// </summary>
+        public InterpolationMode InterpolationMode
+        {
+            get { return _mInterpolationMode; }
+
+            set
+            {
+                if (_mInterpolationMode != value)
+                {
+                    _mInterpolationMode = value;
+                    if (canvas.CheckBounds()) canvas.Invalidate();
+                }
+            }
+        }
+
+        /// <summary>
+        /// (0) Flag if to use the mouse wheel to zoom or to offset
+        /// </summary>
+        public bool UseMouseWheelForZoom
+        {
+            get { return _mbUseMouseWheelForZoom; }  
+            set { _mbUseMouseWheelForZoom = value; } 
+        }
+
+        /// <summary>
+        /// (0) Flag if to auto toggle mouse wheel functionality
+        /// </summary>
+        public bool AutoToggleMouseWheeFunction
+        {
+            get { return _mbAutoToggleMouseWheelFunction; }
+            set { _mbAutoToggleMouseWheelFunction = value; }
+        }
+
+        /// <summary>
+        /// (0) Flag if to keep settings of zoom when loading another image
+        /// </summary>
+        public bool KeepZoomOnLoadImage
+        {
+            get { return _mbKeepZoomSetting; }
+            set
+            {
+                _mbKeepZoomSetting = value;
+                if (_mbKeepZoomSetting)
+                {
+                    mbtnZoomReal.Visible = false;
+                    mbtnZoomFit.Visible = false;
+                }
+                else
+                {
+                    mbtnZoomReal.Visible = true;
+                    mbtnZoomFit.Visible = true;
+                }
+            }
+        }
+
+
+        #endregion PROPERTIES
+    }    // END CLASS DEFINITION XImagePanel
+}        // END NAMESPACE com.mivenia.framework.gui.controls

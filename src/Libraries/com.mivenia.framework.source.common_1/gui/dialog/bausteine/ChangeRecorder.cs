@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using com.mivenia.framework.states.winforms;
+using com.mivenia.framework.common.debugging;
+
+namespace com.mivenia.framework.gui.dialog.bausteine
+{
+    #region Class definition
+
+    internal partial class ChangeRecorder
+    {
+        #region Privates
+
+        #region Members
+
+        private readonly List<KeyValuePair<Control, List<IWinFormsChangeState>>> _mChanged;
+        private readonly List<KeyValuePair<Control, List<IWinFormsChangeState>>> _mStayed;
+        private bool _mWasUnchecked;
+
+        #endregion Members 
+
+        #endregion Privates
+
+        #region Properties
+
+        public bool IsActing {get;private set;} 
+
+        #endregion Properties
+
+        #region Nested types
+
+        private partial class Acting : IDisposable
+        {
+            private readonly ChangeRecorder _mRecorder;
+        }
+
+        #endregion Nested types
+    }
+
+    #endregion Class definition
+}

@@ -1,0 +1,7 @@
+namespace com.mivenia.framework.gui.validation.Rules
+{
+    public class LesserThanValidationRule : ValidationRule
+    {
+        public const string LesserThanValidationRuleName = "LesserThanValidationRule";
+    }
+}

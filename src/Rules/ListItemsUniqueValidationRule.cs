@@ -1,0 +1,7 @@
+namespace com.mivenia.framework.gui.validation.Rules
+{
+    public class ListItemsUniqueValidationRule : ValidationRule
+    {
+        public const string ListItemsUniqueRuleName = "ListItemsUniqueValidationRule";
+    }
+}

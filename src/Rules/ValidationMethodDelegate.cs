@@ -1,0 +1,4 @@
+namespace com.mivenia.framework.gui.validation.Rules
+{
+    public delegate ValidationMethodResult ValidationMethodDelegate();
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Forms;
+
+namespace com.mivenia.framework.gui.dialog
+{
+	/// <summary>
+	/// Class that represents a inline MRU list
+	/// </summary>
+	public class MruStripMenuInline : MruStripMenu
+	{
+		#region variables
+		protected ToolStripMenuItem OwningMenu;
+		protected ToolStripMenuItem FirstMenuItem;
+		#endregion
+
+		public override ToolStripItemCollection MenuItems
+		{
+			get { return OwningMenu.DropDownItems; }
+		}
+
+		public override int StartIndex
+		{
+			get { return OwningMenu.DropDownItems.IndexOf(FirstMenuItem); }
+		}
+
+		public override int EndIndex
+		{
+			get { return OwningMenu.DropDownItems.IndexOf(FirstMenuItem) + RecentFileMenuItem.DropDownItems.Count-1; }
+		}
+
+		public override bool IsInline
+		{
+			get { return true; }
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace com.mivenia.framework.gui.grid
+{
+	public abstract class CheckDirtyDataGridView<T> : DataGridView where T : class
+	{
+		private int rowIndex;
+		private string lastValue;
+		private string editedValue;
+		private EventHandler dirtyChanged;
+
+		public event EventHandler DirtyChanged
+		{
+			add { dirtyChanged += value; }
+			remove { dirtyChanged -= value; }
+		}
+
+		protected abstract IEnumerable<CellConverter> CellConverters();
+	
+		protected abstract T BuildEntity(IDictionary<string, object> properties);
+	}
+}

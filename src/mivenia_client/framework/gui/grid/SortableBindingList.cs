@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace com.mivenia.framework.gui.grid
+{
+    /// <summary>
+    /// Sortable List, there two basic Notification-Interfaces. first the implementation has to recognized by the framework, by SupportsSortingCore.
+    /// secoundly the implementation has call ApplySortCore (by sorting the whole list) or OnListChangedCore(Sorting single entities) 
+    /// </summary>
+	public class SortableBindingList<T> : BindingList<T>
+	{
+		public static event CustomSort SortEvent;
+
+		private bool isSorted;
+		private ListSortDirection listSortDirection;
+		private PropertyDescriptor propertyDescriptor;
+
+		protected override ListSortDirection SortDirectionCore
+		{
+			get { return listSortDirection; }
+		}
+
+		protected override PropertyDescriptor SortPropertyCore
+		{
+			get { return propertyDescriptor; }
+		}
+
+		protected override bool SupportsSortingCore
+		{
+			get { return true; }
+		}
+
+		protected override bool IsSortedCore
+		{
+			get { return isSorted; }
+		}
+	}
+}

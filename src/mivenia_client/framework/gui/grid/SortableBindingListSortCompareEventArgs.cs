@@ -1,0 +1,43 @@
+using System.ComponentModel;
+
+namespace com.mivenia.framework.gui.grid
+{
+    public class SortableBindingListSortCompareEventArgs : HandledEventArgs
+    {
+        #region variables
+        private readonly object value1;
+        private readonly object value2;
+        private readonly string columnName;
+        private readonly ListSortDirection direction;
+        private int sortResult;
+        #endregion
+
+        #region properties
+        public int SortResult
+        {
+            get { return sortResult; }
+            set { sortResult = value; }
+        }
+
+        public object Value1
+        {
+            get { return value1; }
+        }
+
+        public object Value2
+        {
+            get { return value2; }
+        }
+
+        public string ColumnName
+        {
+            get { return columnName; }
+        }
+
+        public ListSortDirection Direction
+        {
+            get { return direction; }
+        }
+        #endregion
+    }
+}
