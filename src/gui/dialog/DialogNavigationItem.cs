@@ -11,6 +11,13 @@ namespace com.mivenia.framework.gui.dialog
         private Object context;
         #endregion
 
+        #region constructors
+        public DialogNavigationItem(DialogBase dialog)
+        {
+            this.dialog = dialog;
+        }
+        #endregion
+
         #region properties
         public DialogBase Dialog
         {

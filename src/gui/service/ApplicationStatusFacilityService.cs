@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using com.mivenia.framework.gui.Properties;
 using com.mivenia.framework.gui.service.interfaces;
 using com.mivenia.framework.common.services.interfaces;
-using com.mivenia.framework.gui.states;
 using com.mivenia.framework.gui.message.xmessagebox;
 using com.mivenia.framework.gui.dialog;
 using com.mivenia.framework.common.logging;

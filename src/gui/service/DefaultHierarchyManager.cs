@@ -6,7 +6,6 @@ using System.Linq;
 using com.mivenia.framework.common;
 using com.mivenia.framework.gui.service.interfaces;
 using com.mivenia.framework.common.logging;
-using com.mivenia.framework.common.helpers;
 
 namespace com.mivenia.framework.gui.service
 {
@@ -25,6 +24,14 @@ namespace com.mivenia.framework.gui.service
 		public virtual List<Id> RootNodes
 		{
 			get { return rootNodes.OfType<Id>().ToList(); }
+		}
+
+		public void Dispose()
+		{
+			hierarchies.Clear();
+			hierarchiesLookUps.Clear();
+			dispatchedRootNodes.Clear();
+			rootNodes.Clear();
 		}
 	}
 }

@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using com.mivenia.framework.common.logging;
-using com.mivenia.framework.common.plugin;
 using com.mivenia.framework.gui.dialog.bausteine;
-using com.mivenia.framework.gui.exceptions;
 using com.mivenia.framework.gui.debugService;
 
 namespace com.mivenia.framework.gui.message

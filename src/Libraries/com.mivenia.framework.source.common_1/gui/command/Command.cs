@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using com.mivenia.framework.common.debugging;
 using com.mivenia.framework.gui.command.adapter;
 
 namespace com.mivenia.framework.gui.command
@@ -23,6 +22,11 @@ namespace com.mivenia.framework.gui.command
         #endregion Felder
 
         #region Konstruktoren
+
+        public Command(string pstrName)
+        {
+            _mStrName = pstrName;
+        }
 
         #endregion Konstruktoren   
 
@@ -71,7 +75,16 @@ namespace com.mivenia.framework.gui.command
 
         #endregion
 
+        #region Hilfsmethoden
 
+        private void CommanddChangedPrivate()
+        {
+            var handler = Changed;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+        }
+
+        #endregion Hilfsmethoden
     }
 
     #endregion Klassendefinition

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using com.mivenia.framework.common.services.interfaces;
 using com.mivenia.framework.gui.databinding;
 using com.mivenia.framework.gui.databinding.interfaces;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.controls
 {

@@ -89,6 +89,41 @@ namespace com.mivenia.framework.gui.controls
             _mbDirty = false;
         }
 
+        /// <summary>
+        /// (0) Sets the scroll bars from image size, zoom and view size
+        /// </summary>
+        private void AdjustSize()
+        {
+            Size view = canvas.ClientSize;
+            Size drawn = OutImage == null ? Size.Empty : mbtnZoomReal.Checked ? new Size(Math.Min(OutImage.Width, view.Width), Math.Min(OutImage.Height, view.Height)) : view;
+
+            SetScrollRange(hScrollBar, (int)(drawn.Width / ZoomFactor), view.Width);
+            SetScrollRange(vScrollBar, (int)(drawn.Height / ZoomFactor), view.Height);
+            HOffset = HOffset;
+            VOffset = VOffset;
+        }
+
+        /// <summary>
+        /// (0) Scroll range of a bar: the drawn size less the view size
+        /// </summary>
+        private static void SetScrollRange(ScrollBar pBar, int plDrawn, int plView)
+        {
+            pBar.LargeChange = Math.Max(1, plView);
+            pBar.Maximum = Math.Max(0, plDrawn - 1);
+            pBar.Enabled = plDrawn > plView;
+        }
+
+        /// <summary>
+        /// (0) Moves the offset of the bar that scrolled
+        /// </summary>
+        private void ScrollChanged(int plOldValue, int plNewValue, ScrollBar pBar)
+        {
+            if (pBar == hScrollBar)
+                HOffset = plNewValue;
+            else
+                VOffset = plNewValue;
+        }
+
         #endregion METHODS
 
         #region Events related
@@ -152,6 +187,15 @@ namespace com.mivenia.framework.gui.controls
             this.ScrollChanged(e.OldValue, e.NewValue, (ScrollBar)sender);
 
             Invalidate();
+        }
+
+        /// <summary>
+        /// (0) Zoom-real or zoom-fit toggled
+        /// </summary>
+        private void OnZoomModeChanged(object sender, EventArgs e)
+        {
+            AdjustSize();
+            canvas.Invalidate();
         }
 
         /// <summary>
@@ -222,6 +266,42 @@ namespace com.mivenia.framework.gui.controls
                 AdjustSize();
                 Invalidate();
             }
+        }
+
+        /// <summary>
+        /// (0) Horizontal scroll offset, kept inside the scroll range
+        /// </summary>
+        public int HOffset
+        {
+            get { return _mHOffset; }
+
+            set
+            {
+                _mHOffset = Math.Max(0, Math.Min(value, hScrollBar.Maximum - hScrollBar.LargeChange + 1));
+                hScrollBar.Value = _mHOffset;
+                canvas.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// (0) Vertical scroll offset, kept inside the scroll range
+        /// </summary>
+        public int VOffset
+        {
+            get { return _mVOffset; }
+
+            set
+            {
+                _mVOffset = Math.Max(0, Math.Min(value, vScrollBar.Maximum - vScrollBar.LargeChange + 1));
+                vScrollBar.Value = _mVOffset;
+                canvas.Invalidate();
+            }
+        }
+
+        private Bitmap OutImage
+        {
+            get { return _mOutImage; }
+            set { _mOutImage = value; }
         }
 
         /// <summary>

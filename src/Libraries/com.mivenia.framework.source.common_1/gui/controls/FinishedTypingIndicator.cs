@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.controls
 {
@@ -20,6 +19,16 @@ namespace com.mivenia.framework.gui.controls
 
         #region Konstruktor
         #endregion Konstruktor
+
+        #region Methoden
+
+        public void Dispose()
+        {
+            if (_mTimer != null)
+                _mTimer.Dispose();
+        }
+
+        #endregion Methoden
 
         #region Properties
 

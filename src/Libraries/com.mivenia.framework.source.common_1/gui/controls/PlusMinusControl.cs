@@ -10,7 +10,7 @@ namespace com.mivenia.framework.gui.controls
 {
     #region The class definition
 
-    public class PlusMinusControl : UserControl, IWatchedControl
+    public partial class PlusMinusControl : UserControl, IWatchedControl
     {
         #region Fields
         private IControlInfo _mControlInfo;
@@ -33,6 +33,15 @@ namespace com.mivenia.framework.gui.controls
 
 
         #endregion Fields
+
+        #region Construction
+
+        public PlusMinusControl()
+        {
+            InitializeComponent();
+        }
+
+        #endregion Construction
 
         #region Events
 
@@ -76,6 +85,22 @@ namespace com.mivenia.framework.gui.controls
         }
 
         #endregion Events
+
+        #region Event handling
+
+        private void OnPlusClick(object sender, EventArgs e)
+        {
+            if (_mPlusClick != null)
+                _mPlusClick(this, e);
+        }
+
+        private void OnMinusClick(object sender, EventArgs e)
+        {
+            if (_mMinusClick != null)
+                _mMinusClick(this, e);
+        }
+
+        #endregion Event handling
 
         #region Properties
 

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Globalization;
-using com.mivenia.framework.common.Encodings;
 using com.mivenia.framework.common.validation;
 using com.mivenia.framework.common.services.interfaces;
 using com.mivenia.framework.gui.databinding.interfaces;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.databinding
 {
@@ -22,6 +20,15 @@ namespace com.mivenia.framework.gui.databinding
         private readonly DateTimePicker DtpDate;
 
         #endregion Members
+
+        #region Construction
+
+        public DateTimeTextBox()
+        {
+            DtpDate = new DateTimePicker();
+        }
+
+        #endregion Construction
 
         #region Event declarations
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using com.mivenia.framework.common.services;
 using com.mivenia.framework.gui.databinding.interfaces;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.databinding
 {

@@ -10,8 +10,6 @@ using com.mivenia.framework.gui.controls;
 using com.mivenia.framework.gui.dialog.bausteine;
 using com.mivenia.framework.gui.dialog.Interfaces;
 using com.mivenia.framework.gui.databinding.interfaces;
-using com.mivenia.framework.common.debugging;
-using Debug = com.mivenia.framework.common.debugging.Debug;
 
 namespace com.mivenia.framework.gui.databinding
 {

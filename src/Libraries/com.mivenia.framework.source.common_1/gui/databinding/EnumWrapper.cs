@@ -4,7 +4,6 @@ using System.ComponentModel;
 using com.mivenia.framework.common.services;
 using com.mivenia.framework.common.services.interfaces;
 using com.mivenia.framework.gui.databinding.interfaces;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.databinding
 {
@@ -34,6 +33,29 @@ namespace com.mivenia.framework.gui.databinding
 
         #endregion members
         #endregion privates
+
+        #region Construction
+
+        /// <summary>
+        /// Builds the lookup table once: for every IsoCode, each value's Description attribute, else its name.
+        /// </summary>
+        static EnumWrapper()
+        {
+            _m_LookupTable = new Dictionary<IsoCode, IDictionary<T, string>>();
+            foreach (IsoCode isoCode in Enum.GetValues(typeof(IsoCode)))
+            {
+                var names = new Dictionary<T, string>();
+                foreach (T value in Enum.GetValues(typeof(T)))
+                {
+                    var description = (DescriptionAttribute)Attribute.GetCustomAttribute(typeof(T).GetField(value.ToString()), typeof(DescriptionAttribute));
+                    names[value] = description != null ? description.Description : value.ToString();
+                }
+
+                _m_LookupTable[isoCode] = names;
+            }
+        }
+
+        #endregion Construction
 
         #region The properties
 

@@ -33,6 +33,13 @@ namespace com.mivenia.framework.gui.date
         #endregion Members
 
         #region Construction & Destructor
+
+        public DateControl()
+        {
+            InitializeComponent();
+            _inf = new DateInformation(null, IsCalendarWeek);
+        }
+
         #endregion Construction & Destructor
 
         #region Events
@@ -54,6 +61,11 @@ namespace com.mivenia.framework.gui.date
         #endregion Public events
 
         #region Gui Event handling
+
+        private void OnSelectedDateChanged(DateTime pDate)
+        {
+            Date = pDate;
+        }
 
         public event EventHandler<EventArgs> Activating
         {
@@ -91,6 +103,25 @@ namespace com.mivenia.framework.gui.date
                 _msDescription = value;
             }
         }
+
+        public DateInformation DateInformation
+        {
+            get
+            {
+                return _inf;
+            }
+
+            set
+            {
+                _inf = value;
+                TxtDate.Text = _inf.SelectedDate.HasValue ? _inf.SelectedDate.Value.ToShortDateString() : string.Empty;
+
+                if (_mEvtHdlContentChanged != null)
+                    _mEvtHdlContentChanged(this, EventArgs.Empty);
+            }
+        }
+
+        public bool IsCalendarWeek { get; set; }
 
         /// <summary>
         /// This is the content which shall be stored.
@@ -213,11 +244,33 @@ namespace com.mivenia.framework.gui.date
         private partial class ControlsSuspender : IDisposable
         {
             private readonly DateControl _mControl;
+
+            public ControlsSuspender(DateControl pControl)
+            {
+                _mControl = pControl;
+                _mControl.SuspendLayout();
+            }
+
+            public void Dispose()
+            {
+                _mControl.ResumeLayout();
+            }
         }
 
         private partial class DateControlSuspender : IDisposable
         {
             private readonly DateControl _mControl;
+
+            public DateControlSuspender(DateControl pControl)
+            {
+                _mControl = pControl;
+                _mControl._mbDontChange = true;
+            }
+
+            public void Dispose()
+            {
+                _mControl._mbDontChange = false;
+            }
         }
 
         #endregion Nested types

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.date
 {
@@ -30,6 +29,18 @@ namespace com.mivenia.framework.gui.date
         #endregion Members
 
         #endregion Privates
+
+        #region Event handling
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            base.OnValueChanged(eventargs);
+
+            if (SelectedDateChanged != null)
+                SelectedDateChanged(Value);
+        }
+
+        #endregion Event handling
     }
 
     #endregion Class definition

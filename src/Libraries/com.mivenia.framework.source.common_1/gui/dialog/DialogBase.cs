@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -5,7 +6,6 @@ using System.Windows.Forms;
 using com.mivenia.framework.authorization;
 using com.mivenia.framework.common;
 using com.mivenia.framework.common.logging;
-using com.mivenia.framework.common.logging.loggers;
 using com.mivenia.framework.common.services;
 using com.mivenia.framework.common.services.interfaces;
 using com.mivenia.framework.gui.command;
@@ -16,7 +16,6 @@ using com.mivenia.framework.gui.databinding;
 using com.mivenia.framework.gui.databinding.interfaces;
 using com.mivenia.framework.gui.controls;
 using com.mivenia.framework.gui.date;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.dialog
 {
@@ -72,6 +71,7 @@ namespace com.mivenia.framework.gui.dialog
         private OnlineStateChangedEvent m_onOnlineStateChanged;
         private bool _m_fromItem;
         protected List<Control> LstWatchedControls = new List<Control>();
+        protected List<Control> LstCheckDirtyPanels = new List<Control>();
         protected List<TabControl> LstTabControls = new List<TabControl>();
         private MiveniaBindingSource _mDataSource;
         private bool _mbCancededClosing;
@@ -82,6 +82,13 @@ namespace com.mivenia.framework.gui.dialog
         #endregion Privates
 
         #region Construction & Destructor
+
+        public DialogBase()
+        {
+            m_dlgInstanceId = new DialogInstanceId(GetType());
+            DlgTools = new DialogTools(m_maphelpTextResIDControl);
+        }
+
         #endregion Construction & Destructor
 
         #region Attaching & Detaching
@@ -199,6 +206,52 @@ namespace com.mivenia.framework.gui.dialog
 
         #endregion Public events
 
+        #region Gui Event handling
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            if (m_onDialogAfterShown != null)
+                m_onDialogAfterShown(this);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            IsShown = true;
+
+            if (m_onDialogShown != null)
+                m_onDialogShown(this);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+
+            if (!Visible)
+                OnHiddenOrClosed();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            OnHiddenOrClosed();
+        }
+
+        private void OnHiddenOrClosed()
+        {
+            if (!IsShown)
+                return;
+
+            IsShown = false;
+
+            if (m_onDialogHaveBeenClosed != null)
+                m_onDialogHaveBeenClosed(this);
+        }
+
+        #endregion Gui Event handling
+
         #endregion Events
 
         #region Properties
@@ -219,6 +272,25 @@ namespace com.mivenia.framework.gui.dialog
         }
 
         public bool IsOnline { get; private set; }
+
+        public string ShortDisplay
+        {
+            get
+            {
+                return Text;
+            }
+        }
+
+        protected IEnumerable<MiveniaBindingSource> MiveniaBindingSources
+        {
+            get
+            {
+                if (_mDataSource != null)
+                    yield return _mDataSource;
+            }
+        }
+
+        protected DialogTools DlgTools { get; private set; }
 
         public virtual bool IsDirty
         {

@@ -31,6 +31,11 @@ namespace com.mivenia.framework.gui.dialog
 		private int maxShortenPathLength;
 		#endregion
 
+		public MruStripMenu(ToolStripMenuItem recentFileMenuItem)
+		{
+			RecentFileMenuItem = recentFileMenuItem;
+		}
+
 		public virtual ToolStripItemCollection MenuItems
 		{
 			get { return RecentFileMenuItem.DropDownItems; }

@@ -13,6 +13,15 @@ namespace com.mivenia.framework.gui.dialog
 		protected ToolStripMenuItem FirstMenuItem;
 		#endregion
 
+		/// <summary>
+		/// the entries stand inline in the owning menu, from the position of the recent file menu item on
+		/// </summary>
+		public MruStripMenuInline(ToolStripMenuItem owningMenu, ToolStripMenuItem recentFileMenuItem) : base(recentFileMenuItem)
+		{
+			OwningMenu = owningMenu;
+			FirstMenuItem = recentFileMenuItem;
+		}
+
 		public override ToolStripItemCollection MenuItems
 		{
 			get { return OwningMenu.DropDownItems; }

@@ -15,6 +15,32 @@ namespace com.mivenia.framework.gui.grid
 		private ListSortDirection listSortDirection;
 		private PropertyDescriptor propertyDescriptor;
 
+		static SortableBindingList()
+		{
+			// SortEvent handlers of the list get the same say as those of the comparer
+			PropertyComparer<T>.SortEvent += (sender, e) =>
+			{
+				var handler = SortEvent;
+				if (handler != null)
+					handler(sender, e);
+			};
+		}
+
+		protected override void ApplySortCore(PropertyDescriptor prop, ListSortDirection direction)
+		{
+			((List<T>)Items).Sort(new PropertyComparer<T>(prop, direction));
+			propertyDescriptor = prop;
+			listSortDirection = direction;
+			isSorted = true;
+			OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+		}
+
+		protected override void RemoveSortCore()
+		{
+			isSorted = false;
+			propertyDescriptor = null;
+		}
+
 		protected override ListSortDirection SortDirectionCore
 		{
 			get { return listSortDirection; }

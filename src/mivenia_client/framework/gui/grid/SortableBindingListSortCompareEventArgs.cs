@@ -12,6 +12,16 @@ namespace com.mivenia.framework.gui.grid
         private int sortResult;
         #endregion
 
+        #region constructors
+        public SortableBindingListSortCompareEventArgs(object value1, object value2, string columnName, ListSortDirection direction)
+        {
+            this.value1 = value1;
+            this.value2 = value2;
+            this.columnName = columnName;
+            this.direction = direction;
+        }
+        #endregion
+
         #region properties
         public int SortResult
         {

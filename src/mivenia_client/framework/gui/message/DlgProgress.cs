@@ -19,6 +19,11 @@ namespace com.mivenia.framework.gui.message
 		public event ProgressFinished ProgressFinished;
 		public event ProgressCancelled ProgressCancelled;
 		#endregion
+		public DlgProgress()
+		{
+			InitializeComponent();
+		}
+
 		#region Properties
 
 		public AbbruchDelegate CancelMethod { get; set; }
@@ -57,6 +62,17 @@ namespace com.mivenia.framework.gui.message
 		public string Caption { get; set; }
 
 		private bool isMaximized;
+
+		private void SetProgressText(string text)
+		{
+			if (labelMessage.InvokeRequired)
+			{
+				labelMessage.Invoke(new SetTextDelegate(SetProgressText), text);
+				return;
+			}
+
+			labelMessage.Text = text;
+		}
 		#endregion
 
 		#region controls

@@ -11,6 +11,11 @@ namespace com.mivenia.framework.gui.service
 	{
 		private readonly IHierarchyProvider hierarchyProvider;
 
+		public DefaultHierarchyProviderService(IHierarchyProvider hierarchyProvider)
+		{
+			this.hierarchyProvider = hierarchyProvider;
+		}
+
 		public virtual List<Id> RootNodes
 		{
 			get { return hierarchyProvider.RootNodes; }

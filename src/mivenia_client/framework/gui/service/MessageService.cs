@@ -41,6 +41,11 @@ namespace com.mivenia.framework.gui.service
 		private int suppressedMessageCount;
 		#endregion
 
+		public MessageService(IResourceManager resourceManager)
+		{
+			this.resourceManager = resourceManager;
+		}
+
 		#region properties
 		public bool WaitCursor
 		{

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using com.mivenia.framework.common.collections;
 
@@ -24,6 +25,13 @@ namespace com.mivenia.framework.gui.command.adapter
 		#endregion Felder
 
 		#region Konstruktoren
+
+		public CommandAdapter(Command pcmdBoundCommand)
+		{
+			_mcmdBoundCommand = pcmdBoundCommand;
+			_mlstInvoker = new List<object>();
+			_mMapInvokerToEvents = new ListDictionary<object, string>();
+		}
 
 		#endregion Konstruktoren 
 

@@ -16,7 +16,11 @@ namespace com.mivenia.framework.gui.command
 
         #region Konstruktoren
 
-
+        public CommandHandlerAttribute(string pstrCommandName, bool pbOverLoadedHandler)
+        {
+            _mStrCommandName = pstrCommandName;
+            _mbOverLoadedHandler = pbOverLoadedHandler;
+        }
 
         #endregion Konstruktoren
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using com.mivenia.framework.states.winforms;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.dialog.bausteine
 {
@@ -33,6 +32,17 @@ namespace com.mivenia.framework.gui.dialog.bausteine
         private partial class Acting : IDisposable
         {
             private readonly ChangeRecorder _mRecorder;
+
+            public Acting(ChangeRecorder pRecorder)
+            {
+                _mRecorder = pRecorder;
+                _mRecorder.IsActing = true;
+            }
+
+            public void Dispose()
+            {
+                _mRecorder.IsActing = false;
+            }
         }
 
         #endregion Nested types

@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using com.mivenia.framework.common.services;
 using com.mivenia.framework.common.services.interfaces;
 using com.mivenia.framework.gui.dialog.bausteine;
-using com.mivenia.framework.gui.style;
-using com.mivenia.framework.gui.style.impl;
 using com.mivenia.framework.gui.service.interfaces;
 using com.mivenia.framework.gui.common.extensions;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.dialog.bausteine
 {

@@ -7,7 +7,6 @@ using com.mivenia.framework.common.services.interfaces;
 using com.mivenia.framework.gui.common.extensions;
 using com.mivenia.framework.gui.controls;
 using com.mivenia.framework.gui.dialog.interfaces;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.dialog.bausteine
 {
@@ -45,6 +44,11 @@ namespace com.mivenia.framework.gui.dialog.bausteine
         #endregion Privates
 
         #region Construction
+
+        public InfoPanelPopup()
+        {
+            InitializeComponent();
+        }
 
         #endregion
 

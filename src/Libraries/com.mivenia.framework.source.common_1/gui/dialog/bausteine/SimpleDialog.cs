@@ -3,18 +3,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.mivenia.framework.common;
 using com.mivenia.framework.common.logging;
-using com.mivenia.framework.common.logging.loggers;
 using com.mivenia.framework.common.services;
 using com.mivenia.framework.common.services.interfaces;
 using com.mivenia.framework.common.validation;
-using com.mivenia.framework.common.validation.interfaces;
 using com.mivenia.framework.gui.controls;
 using com.mivenia.framework.gui.dialog.interfaces;
 using com.mivenia.framework.gui.databinding;
 using com.mivenia.framework.gui.databinding.interfaces;
 using com.mivenia.framework.gui.common.extensions;
 using System.ComponentModel;
-using com.mivenia.framework.common.debugging;
 
 namespace com.mivenia.framework.gui.dialog.bausteine
 {

@@ -7,7 +7,7 @@ using com.mivenia.framework.common.services.interfaces;
 
 namespace com.mivenia.framework.gui.message.xmessagebox
 {
-	public class XMessageBoxForm : Form
+	public partial class XMessageBoxForm : Form
 	{
 		#region constants
 		private const int DefaultSpacing = 10;
@@ -41,6 +41,11 @@ namespace com.mivenia.framework.gui.message.xmessagebox
 		private Button buttonFifth;
 		private Button buttonSixth;
 		#endregion
+
+		public XMessageBoxForm()
+		{
+			InitializeComponent();
+		}
 
 		#region properties
 		public string Caption

@@ -1,0 +1,6 @@
+namespace com.mivenia.framework.gui.validation.Interfaces
+{
+    public class ValidationResult
+    {
+    }
+}

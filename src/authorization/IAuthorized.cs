@@ -1,0 +1,6 @@
+namespace com.mivenia.framework.authorization
+{
+    public interface IAuthorized
+    {
+    }
+}

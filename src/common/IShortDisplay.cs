@@ -1,0 +1,7 @@
+namespace com.mivenia.framework.common
+{
+    public interface IShortDisplay
+    {
+        string ShortDisplay { get; }
+    }
+}

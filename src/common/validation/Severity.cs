@@ -1,0 +1,10 @@
+namespace com.mivenia.framework.common.validation
+{
+    public enum Severity
+    {
+        None,
+        Info,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,9 @@
+namespace com.mivenia.framework.gui.command
+{
+    public enum CommandStatus
+    {
+        Enabled,
+        Disabled,
+        Invisible
+    }
+}
