@@ -26,6 +26,7 @@ namespace com.mivenia.framework.gui.databinding
         public DateTimeTextBox()
         {
             DtpDate = new DateTimePicker();
+            Format = DtpDate.Format;
         }
 
         #endregion Construction

@@ -22,22 +22,22 @@ namespace com.mivenia.framework.gui.date
             // 
             // gbDateTimeGroup
             // 
-            this.gbDateTimeGroup.Controls.Add(this.TxtDate);
             this.gbDateTimeGroup.Controls.Add(this.DtpDate);
+            this.gbDateTimeGroup.Controls.Add(this.TxtDate);
             this.gbDateTimeGroup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gbDateTimeGroup.Name = "gbDateTimeGroup";
             // 
             // TxtDate
             // 
-            this.TxtDate.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TxtDate.Dock = System.Windows.Forms.DockStyle.Left;
+            this.TxtDate.Width = 80;
             this.TxtDate.Name = "TxtDate";
             this.TxtDate.ReadOnly = true;
             // 
             // DtpDate
             // 
-            this.DtpDate.Dock = System.Windows.Forms.DockStyle.Right;
+            this.DtpDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DtpDate.Name = "DtpDate";
-            this.DtpDate.Width = 18;
             this.DtpDate.SelectedDateChanged += new System.Action<System.DateTime>(this.OnSelectedDateChanged);
             // 
             // DateControl

@@ -229,7 +229,9 @@ namespace com.mivenia.framework.gui.dialog
         {
             base.OnVisibleChanged(e);
 
-            if (!Visible)
+            if (Visible)
+                IsShown = true;
+            else
                 OnHiddenOrClosed();
         }
 
