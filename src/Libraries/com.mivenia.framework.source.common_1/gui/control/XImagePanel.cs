@@ -114,6 +114,16 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
+        /// (0) Keeps an offset inside the scroll range, shows it on the bar and repaints
+        /// </summary>
+        private int ScrollTo(ScrollBar pBar, int plOffset)
+        {
+            pBar.Value = Math.Max(0, Math.Min(plOffset, pBar.Maximum - pBar.LargeChange + 1));
+            canvas.Invalidate();
+            return pBar.Value;
+        }
+
+        /// <summary>
         /// (0) Moves the offset of the bar that scrolled
         /// </summary>
         private void ScrollChanged(int plOldValue, int plNewValue, ScrollBar pBar)
@@ -277,9 +287,7 @@ namespace com.mivenia.framework.gui.controls
 
             set
             {
-                _mHOffset = Math.Max(0, Math.Min(value, hScrollBar.Maximum - hScrollBar.LargeChange + 1));
-                hScrollBar.Value = _mHOffset;
-                canvas.Invalidate();
+                _mHOffset = ScrollTo(hScrollBar, value);
             }
         }
 
@@ -292,9 +300,7 @@ namespace com.mivenia.framework.gui.controls
 
             set
             {
-                _mVOffset = Math.Max(0, Math.Min(value, vScrollBar.Maximum - vScrollBar.LargeChange + 1));
-                vScrollBar.Value = _mVOffset;
-                canvas.Invalidate();
+                _mVOffset = ScrollTo(vScrollBar, value);
             }
         }
 
