@@ -200,12 +200,11 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Zoom-real or zoom-fit toggled
+        /// (0) Zoom-real or zoom-fit toggled: AdjustSize repaints the canvas
         /// </summary>
         private void OnZoomModeChanged(object sender, EventArgs e)
         {
             AdjustSize();
-            canvas.Invalidate();
         }
 
         /// <summary>
