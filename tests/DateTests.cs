@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using com.mivenia.framework.gui.databinding;
 using com.mivenia.framework.gui.date;
@@ -45,10 +46,20 @@ namespace com.mivenia.framework.gui.tests
         [Fact]
         public void DateTimeTextBoxTakesText()
         {
-            using (var box = new DateTimeTextBox())
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                box.Text = "01.02.2020";
-                Assert.Equal("01.02.2020", box.Text);
+                using (var box = new DateTimeTextBox())
+                {
+                    box.Text = "01.02.2020";
+                    Assert.Equal("01.02.2020", box.Text);
+                    Assert.Equal(new DateTime(2020, 2, 1), TestSupport.Field<DateTimePicker>(box, "DtpDate").Value);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }

@@ -28,7 +28,7 @@ namespace com.mivenia.framework.gui.tests
             var wrapper = new FruitWrapper { Value = Fruit.Orange };
 
             Assert.Equal("Blood orange", wrapper.DisplayName);
-            Assert.Contains("Blood orange", wrapper.DisplayNames);
+            Assert.Equal(new[] { "Apple", "Blood orange" }, wrapper.DisplayNames);
 
             resourceManager.IsoCode = IsoCode.De;
             wrapper.Text = "Apple";

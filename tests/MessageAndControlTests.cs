@@ -58,10 +58,7 @@ namespace com.mivenia.framework.gui.tests
         {
             var owning = new ToolStripMenuItem("File");
             var recent = new ToolStripMenuItem("Recent");
-            owning.DropDownItems.Add(new ToolStripMenuItem("Open"));
-            owning.DropDownItems.Add(recent);
             var menu = new MruStripMenu(recent);
-            var inline = new MruStripMenuInline(owning, recent);
 
             Assert.Equal("No MenuItem is present!", Assert.Throws<Exception>(() => menu.MostRecent).Message);
 
@@ -70,10 +67,20 @@ namespace com.mivenia.framework.gui.tests
 
             Assert.Equal("b.txt", menu.MostRecent);
             Assert.Equal(1, menu.EndIndex);
+
+            // inline: the entries stand in the owning menu, from the first entry on
+            var first = new MruStripMenu.MruMenuItem { Filename = "d.txt" };
+            owning.DropDownItems.Add(new ToolStripMenuItem("Open"));
+            owning.DropDownItems.Add(first);
+            owning.DropDownItems.Add(new MruStripMenu.MruMenuItem { Filename = "c.txt" });
+            owning.DropDownItems.Add(new ToolStripMenuItem("Exit"));
+            var inline = new MruStripMenuInline(owning, first) { NumEntries = 2 };
+
             Assert.True(inline.IsInline);
             Assert.Same(owning.DropDownItems, inline.MenuItems);
             Assert.Equal(1, inline.StartIndex);
             Assert.Equal(2, inline.EndIndex);
+            Assert.Equal("d.txt", inline.MostRecent);
         }
 
         [Fact]

@@ -43,6 +43,18 @@ namespace com.mivenia.framework.gui.tests
                 Assert.IsType(item.Item2, state);
                 Assert.Same(item.Item1, state.Control);
             }
+
+            // a container gives the states of the input controls it holds, at any depth
+            var panel = new Panel();
+            var text = new TextBox();
+            var groupBox = new GroupBox();
+            var check = new CheckBox();
+            var enumGroup = new EnumRadioGroup();
+            enumGroup.Controls.Add(new RadioButton());
+            groupBox.Controls.Add(check);
+            panel.Controls.AddRange(new Control[] { text, groupBox, enumGroup });
+
+            Assert.Equal(new Control[] { text, check, enumGroup }, StateControl.FindStatesRecursively(panel).Select(s => s.Control));
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace com.mivenia.framework.gui.tests
     public class XImagePanelTests
     {
         /// <summary>
-        /// 400 x 400: red left of x = 50, blue from there on.
+        /// 400 x 400: red left of x = 50, blue from there on, lime from x = 390.
         /// </summary>
         private static Bitmap Picture()
         {
@@ -19,6 +19,7 @@ namespace com.mivenia.framework.gui.tests
             {
                 graphics.Clear(Color.Blue);
                 graphics.FillRectangle(Brushes.Red, 0, 0, 50, 400);
+                graphics.FillRectangle(Brushes.Lime, 390, 0, 10, 400);
             }
             return picture;
         }
@@ -62,6 +63,8 @@ namespace com.mivenia.framework.gui.tests
                 // zoom-fit: the whole picture fills the view, its red eighth on the left
                 Assert.Equal(Color.Red.ToArgb(), PixelAt(panel, 10, 100).ToArgb());
                 Assert.Equal(Color.Blue.ToArgb(), PixelAt(panel, 100, 100).ToArgb());
+                int view = Canvas(panel).ClientSize.Width;
+                Assert.Equal(Color.Lime.ToArgb(), PixelAt(panel, view - 1, 100).ToArgb());
 
                 // zoom-real, magnified two times: picture x = (screen x + offset) / 2
                 Canvas(panel).Controls.OfType<RadioButton>().First(b => b.Name == "mbtnZoomReal").Checked = true;
@@ -74,6 +77,12 @@ namespace com.mivenia.framework.gui.tests
                 Assert.Equal(40, panel.HOffset);
                 Assert.Equal(40, bar.Value);
                 Assert.Equal(Color.Blue.ToArgb(), PixelAt(panel, 80, 100).ToArgb());
+
+                // zoom-real at zoom one: the picture is wider than the view, its right edge is reached by scrolling
+                panel.ZoomFactor = 1;
+                panel.HOffset = 10000;
+                Assert.Equal(400 - view, panel.HOffset);
+                Assert.Equal(Color.Lime.ToArgb(), PixelAt(panel, view - 1, 100).ToArgb());
             }
         }
 

@@ -30,14 +30,14 @@ namespace com.mivenia.framework.gui.controls
     public static class Utility
     {
         /// <summary>
-        /// The part of the image to draw: the 1:1 part of the view size, or the whole image; empty without an image.
+        /// The part of the image to draw: the whole image, drawn at its own size (1:1) or at the view size; empty without an image.
         /// </summary>
         public static Rectangle GetSourceImageRectangle(Image pImage, Rectangle pView, bool pbZoomReal)
         {
             if (pImage == null)
                 return Rectangle.Empty;
 
-            return pbZoomReal ? new Rectangle(Point.Empty, pView.Size) : new Rectangle(Point.Empty, pImage.Size);
+            return new Rectangle(Point.Empty, pImage.Size);
         }
 
         /// <summary>

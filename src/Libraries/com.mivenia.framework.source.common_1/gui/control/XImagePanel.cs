@@ -65,7 +65,7 @@ namespace com.mivenia.framework.gui.controls
         {
             // Set up image sizes and scrollbars
             Rectangle srcRect = Utility.GetSourceImageRectangle(OutImage, ClientRectangle, mbtnZoomReal.Checked);
-            int w = ClientRectangle.Size.Width, h = ClientRectangle.Size.Height;
+            int w = mbtnZoomReal.Checked ? srcRect.Width : canvas.ClientSize.Width, h = mbtnZoomReal.Checked ? srcRect.Height : canvas.ClientSize.Height;
 
             // Set up the drawing mode
             lobjGraph.InterpolationMode = InterpolationMode;
@@ -95,7 +95,7 @@ namespace com.mivenia.framework.gui.controls
         private void AdjustSize()
         {
             Size view = canvas.ClientSize;
-            Size drawn = OutImage == null ? Size.Empty : mbtnZoomReal.Checked ? new Size(Math.Min(OutImage.Width, view.Width), Math.Min(OutImage.Height, view.Height)) : view;
+            Size drawn = OutImage == null ? Size.Empty : mbtnZoomReal.Checked ? OutImage.Size : view;
 
             SetScrollRange(hScrollBar, (int)(drawn.Width / ZoomFactor), view.Width);
             SetScrollRange(vScrollBar, (int)(drawn.Height / ZoomFactor), view.Height);

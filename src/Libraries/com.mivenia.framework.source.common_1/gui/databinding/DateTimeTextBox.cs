@@ -59,7 +59,7 @@ namespace com.mivenia.framework.gui.databinding
                 if (!string.IsNullOrEmpty(Text))
                 {
                     DateTime datetime;
-                    if (DateTime.TryParseExact(value, Format.ToString().Split(' ')[0].Replace("d", "%d").Replace("M", "%M"),
+                    if (DateTime.TryParseExact(value, CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.Split(' ')[0].Replace("dd", "%d").Replace("MM", "%M"),
                             CultureInfo.InvariantCulture, DateTimeStyles.None, out datetime))
                     {
                         if (datetime <= DateTime.Now)

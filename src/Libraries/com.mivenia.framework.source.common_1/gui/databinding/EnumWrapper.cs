@@ -63,7 +63,7 @@ namespace com.mivenia.framework.gui.databinding
         {
             get
             {
-                return new[] { DisplayName };
+                return new List<string>(_m_LookupTable[CoreServiceLocator.GetResourceManager().IsoCode].Values).ToArray();
             }
         }
 

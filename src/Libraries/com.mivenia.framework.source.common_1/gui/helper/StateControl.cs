@@ -71,6 +71,12 @@ namespace com.mivenia.framework.gui.controls.helper
 			{
 				yield return new DateChangeState(pisoStartcontrol);
 			}
+			else
+			{
+				foreach (Control child in pisoStartcontrol.Controls)
+					foreach (IWinFormsChangeState state in FindStatesRecursively(child))
+						yield return state;
+			}
 			#endregion
 		}
     }

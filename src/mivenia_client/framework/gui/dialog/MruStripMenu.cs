@@ -93,9 +93,9 @@ namespace com.mivenia.framework.gui.dialog
 		{
 			get
 			{
-				if (RecentFileMenuItem.DropDownItems.Count > 0)
+				if (EndIndex >= StartIndex)
 				{
-					return ((MruMenuItem) RecentFileMenuItem.DropDownItems[0]).Filename;
+					return ((MruMenuItem) MenuItems[StartIndex]).Filename;
 				}
 				throw new Exception("No MenuItem is present!");
 			}

@@ -34,7 +34,7 @@ namespace com.mivenia.framework.gui.dialog
 
 		public override int EndIndex
 		{
-			get { return OwningMenu.DropDownItems.IndexOf(FirstMenuItem) + RecentFileMenuItem.DropDownItems.Count-1; }
+			get { return OwningMenu.DropDownItems.IndexOf(FirstMenuItem) + NumEntries-1; }
 		}
 
 		public override bool IsInline
