@@ -65,7 +65,7 @@ namespace com.mivenia.framework.gui.controls
         {
             // Set up image sizes and scrollbars
             Rectangle srcRect = Utility.GetSourceImageRectangle(OutImage, ClientRectangle, mbtnZoomReal.Checked);
-            int w = mbtnZoomReal.Checked ? srcRect.Width : canvas.ClientSize.Width, h = mbtnZoomReal.Checked ? srcRect.Height : canvas.ClientSize.Height;
+            int w = DrawnSize.Width, h = DrawnSize.Height;
 
             // Set up the drawing mode
             lobjGraph.InterpolationMode = InterpolationMode;
@@ -95,7 +95,7 @@ namespace com.mivenia.framework.gui.controls
         private void AdjustSize()
         {
             Size view = canvas.ClientSize;
-            Size drawn = OutImage == null ? Size.Empty : mbtnZoomReal.Checked ? OutImage.Size : view;
+            Size drawn = DrawnSize;
 
             SetScrollRange(hScrollBar, (int)(drawn.Width / ZoomFactor), view.Width);
             SetScrollRange(vScrollBar, (int)(drawn.Height / ZoomFactor), view.Height);
@@ -307,6 +307,14 @@ namespace com.mivenia.framework.gui.controls
         {
             get { return _mOutImage; }
             set { _mOutImage = value; }
+        }
+
+        /// <summary>
+        /// (0) Size the image is drawn at before the zoom: its own size (1:1) or the view size
+        /// </summary>
+        private Size DrawnSize
+        {
+            get { return OutImage == null ? Size.Empty : mbtnZoomReal.Checked ? OutImage.Size : canvas.ClientSize; }
         }
 
         /// <summary>
