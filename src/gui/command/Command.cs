@@ -50,7 +50,7 @@ namespace com.mivenia.framework.gui.command
             set
             {
                 _mCommStatMyStatus = value;
-                CommanddChangedPrivate();
+                CommandChangedPrivate();
             }
         }
 
@@ -77,7 +77,7 @@ namespace com.mivenia.framework.gui.command
 
         #region Hilfsmethoden
 
-        private void CommanddChangedPrivate()
+        private void CommandChangedPrivate()
         {
             var handler = Changed;
             if (handler != null)

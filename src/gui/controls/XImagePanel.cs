@@ -71,7 +71,7 @@ namespace com.mivenia.framework.gui.controls
             lobjGraph.InterpolationMode = InterpolationMode;
 
             // Set up the drawing attributes and draw the image using the ImageAttributes class.
-            Point[] deflectionImage =
+            Point[] destinationPoints =
                 {
                     new Point(-HOffset, -VOffset),                                              //Destination zone
                     new Point(-HOffset + (int) (w/ZoomFactor), -VOffset),
@@ -83,7 +83,7 @@ namespace com.mivenia.framework.gui.controls
                 using (ImageAttributes ia = new ImageAttributes())
                 {
                     ia.SetWrapMode(WrapMode.TileFlipXY);
-                    lobjGraph.DrawImage(OutImage, deflectionImage, srcRect, GraphicsUnit.Pixel, ia);
+                    lobjGraph.DrawImage(OutImage, destinationPoints, srcRect, GraphicsUnit.Pixel, ia);
                 }
             }
             _mbDirty = false;

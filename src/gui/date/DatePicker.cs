@@ -21,9 +21,9 @@ namespace com.mivenia.framework.gui.date
 
         #region Members
 
-        private Action<DateTime> _mActiontSelectedDateChanged;
+        private Action<DateTime> _mActionSelectedDateChanged;
         private bool _mbResetDefaultDate;
-        private int _mlHarfWay;
+        private int _mlHalfWay;
         private bool _mbApplyingDate;
 
         #endregion Members

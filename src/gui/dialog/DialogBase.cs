@@ -74,7 +74,7 @@ namespace com.mivenia.framework.gui.dialog
         protected List<Control> LstCheckDirtyPanels = new List<Control>();
         protected List<TabControl> LstTabControls = new List<TabControl>();
         private MiveniaBindingSource _mDataSource;
-        private bool _mbCancededClosing;
+        private bool _mbCancelledClosing;
         private bool _mbInitialized;
 
         #endregion Members
@@ -397,12 +397,12 @@ namespace com.mivenia.framework.gui.dialog
         {
             get
             {
-                return _mbCancededClosing;
+                return _mbCancelledClosing;
             }
 
             protected set
             {
-                _mbCancededClosing = value;
+                _mbCancelledClosing = value;
             }
         }
 

@@ -21,59 +21,59 @@ namespace com.mivenia.framework.gui.controls.helper
 
     public static class StateControl
     {
-		public static IEnumerable<IWinFormsChangeState> FindStatesRecursively(Control pisoStartcontrol)
+		public static IEnumerable<IWinFormsChangeState> FindStatesRecursively(Control pStartControl)
 		{
-			if (pisoStartcontrol == null)
+			if (pStartControl == null)
 				yield break;
 
 			#region common checks
-			if (pisoStartcontrol is IStateControl)
+			if (pStartControl is IStateControl)
 			{
-				yield return ((IStateControl)pisoStartcontrol).LeadingState;
+				yield return ((IStateControl)pStartControl).LeadingState;
 				yield break;
 			}
 			#endregion
 
 			#region Ausnahmen
-			if (pisoStartcontrol is TextBoxBase)
+			if (pStartControl is TextBoxBase)
 			{
-				yield return new TextChangeState(pisoStartcontrol);
+				yield return new TextChangeState(pStartControl);
 			}
-			else if (pisoStartcontrol is CheckBox)
+			else if (pStartControl is CheckBox)
 			{
-				yield return new BoolConvChangeState(pisoStartcontrol);
+				yield return new BoolConvChangeState(pStartControl);
 			}
-			else if (pisoStartcontrol is EnumComboBox)
+			else if (pStartControl is EnumComboBox)
 			{
-				yield return new EnumChangeState(pisoStartcontrol);
+				yield return new EnumChangeState(pStartControl);
 			}
-			else if (pisoStartcontrol is ComboBox)
+			else if (pStartControl is ComboBox)
 			{
-				yield return new ListChangeState(pisoStartcontrol);
+				yield return new ListChangeState(pStartControl);
 			}
-			else if (pisoStartcontrol is DateTimePicker)
+			else if (pStartControl is DateTimePicker)
 			{
-				yield return new DateChangeState(pisoStartcontrol);
+				yield return new DateChangeState(pStartControl);
 			}
-			else if (pisoStartcontrol is ListBox)
+			else if (pStartControl is ListBox)
 			{
-				yield return new ListChangeState(pisoStartcontrol);
+				yield return new ListChangeState(pStartControl);
 			}
-			else if (pisoStartcontrol is RadioButton && !(pisoStartcontrol is IEnumRadioButton) && !(((RadioButton)pisoStartcontrol).Parent is EnumRadioGroup))
+			else if (pStartControl is RadioButton && !(pStartControl is IEnumRadioButton) && !(((RadioButton)pStartControl).Parent is EnumRadioGroup))
 			{
-				yield return new BoolConvChangeState(pisoStartcontrol);
+				yield return new BoolConvChangeState(pStartControl);
 			}
-			else if (pisoStartcontrol is EnumRadioGroup)
+			else if (pStartControl is EnumRadioGroup)
 			{
-				yield return new EnumChangeState(pisoStartcontrol);
+				yield return new EnumChangeState(pStartControl);
 			}
-			else if (pisoStartcontrol is DateControl)
+			else if (pStartControl is DateControl)
 			{
-				yield return new DateChangeState(pisoStartcontrol);
+				yield return new DateChangeState(pStartControl);
 			}
 			else
 			{
-				foreach (Control child in pisoStartcontrol.Controls)
+				foreach (Control child in pStartControl.Controls)
 					foreach (IWinFormsChangeState state in FindStatesRecursively(child))
 						yield return state;
 			}
