@@ -269,7 +269,7 @@ namespace com.mivenia.framework.gui.dialog
             set
             {
                 if (value is MiveniaErrorProvider)
-                    m_valErrors = (MiveniaErrorProvider) value;
+                    m_valErrors = value;
             }
         }
 

@@ -72,21 +72,18 @@ namespace com.mivenia.framework.gui.grid
         private static Func<PropertyDescriptor, string> IsReadOnly = p => p.IsReadOnly.ToString();
         private static Func<PropertyDescriptor, string> Format = p =>
             {
-                var att = p.Attributes[typeof(GridFormatAttribute)];
-                var ga = att as GridFormatAttribute;
-                return ga == null ? "" : ga.Format;
+                var ga = p.Attributes[typeof(GridFormatAttribute)] as GridFormatAttribute;
+                return ga == null ? Empty : ga.Format;
             };
         private static Func<PropertyDescriptor, string> Alignment = p =>
         {
-            var att = p.Attributes[typeof(GridFormatAttribute)];
-            var ga = att as GridFormatAttribute;
+            var ga = p.Attributes[typeof(GridFormatAttribute)] as GridFormatAttribute;
             return ga == null ? HorizontalAlignment.Left.ToString() : ga.Alignment.ToString();
         };
 
         private static Func<PropertyDescriptor, string> WrapText = p =>
         {
-            var att = p.Attributes[typeof(GridFormatAttribute)];
-            var ga = att as GridFormatAttribute;
+            var ga = p.Attributes[typeof(GridFormatAttribute)] as GridFormatAttribute;
             return ga == null ? true.ToString() : ga.WrapText.ToString();
         };
         #endregion

@@ -61,8 +61,7 @@ namespace com.mivenia.framework.gui.command.adapter
         {
             get
             {
-			    var mi = (from i in _mlstInvoker let tMethods = i.GetType().GetMethods() from t in tMethods where t.Name == "InvokeCommand" select t).LastOrDefault();
-			    return mi;
+			    return (from i in _mlstInvoker let tMethods = i.GetType().GetMethods() from t in tMethods where t.Name == "InvokeCommand" select t).LastOrDefault();
             }
         }
 
