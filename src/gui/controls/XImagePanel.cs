@@ -39,7 +39,7 @@ namespace com.mivenia.framework.gui.controls
         #region CTORS
 
         /// <summary>
-        /// (0) Ctor of XImagePanel
+        /// Ctor of XImagePanel
         /// </summary>
         public XImagePanel()
         {
@@ -59,7 +59,7 @@ namespace com.mivenia.framework.gui.controls
         #region METHODS
 
         /// <summary>
-        /// (0) Paint event
+        /// Paint event
         /// </summary>
         private void PaintCanvas(Graphics lobjGraph)
         {
@@ -90,7 +90,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Sets the scroll bars from image size, zoom and view size
+        /// Sets the scroll bars from image size, zoom and view size
         /// </summary>
         private void AdjustSize()
         {
@@ -104,7 +104,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Scroll range of a bar: the drawn size less the view size
+        /// Scroll range of a bar: the drawn size less the view size
         /// </summary>
         private static void SetScrollRange(ScrollBar pBar, int plDrawn, int plView)
         {
@@ -114,7 +114,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Keeps an offset inside the scroll range, shows it on the bar and repaints
+        /// Keeps an offset inside the scroll range, shows it on the bar and repaints
         /// </summary>
         private int ScrollTo(ScrollBar pBar, int plOffset)
         {
@@ -124,7 +124,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Moves the offset of the bar that scrolled
+        /// Moves the offset of the bar that scrolled
         /// </summary>
         private void ScrollChanged(int plOldValue, int plNewValue, ScrollBar pBar)
         {
@@ -139,7 +139,7 @@ namespace com.mivenia.framework.gui.controls
         #region Events related
 
         /// <summary>
-        /// (0) Mouse hovering in
+        /// Mouse hovering in
         /// </summary>
         private void OnCanvasMouseEnter(object sender, EventArgs e)
 
@@ -148,7 +148,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Mouse wheel scrolling
+        /// Mouse wheel scrolling
         /// </summary>
         private void OnMouseWheelScroll(object sender, MouseEventArgs e)
         {
@@ -181,7 +181,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Control resizing event - does perform repaint if possible - flag usage!
+        /// Control resizing event - does perform repaint if possible - flag usage!
         /// </summary>
         private void OnResize(object sender, EventArgs e)
         {
@@ -190,7 +190,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Scroll event
+        /// Scroll event
         /// </summary>
         private void OnScroll(object sender, ScrollEventArgs e)
         {
@@ -200,7 +200,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Zoom-real or zoom-fit toggled: AdjustSize repaints the canvas
+        /// Zoom-real or zoom-fit toggled: AdjustSize repaints the canvas
         /// </summary>
         private void OnZoomModeChanged(object sender, EventArgs e)
         {
@@ -208,7 +208,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Draw on canvas event
+        /// Draw on canvas event
         /// </summary>
         private void OnPaintEvent(object sender, PaintEventArgs e)
         {
@@ -220,7 +220,7 @@ namespace com.mivenia.framework.gui.controls
         #region PROPERTIES
 
         /// <summary>
-        /// (0) *NOM* Do auto-focus
+        /// *NOM* Do auto-focus
         /// </summary>
         public bool AutoFocus
         {
@@ -229,7 +229,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) *NOM* Zoom factor
+        /// *NOM* Zoom factor
         /// </summary>
         public float ZoomFactor
         {
@@ -246,7 +246,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) *NOM* Canoas size
+        /// *NOM* Canoas size
         /// </summary>
         public Size CanvasSize
         {
@@ -263,7 +263,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) *NOM* Image
+        /// *NOM* Image
         /// </summary>
         public Bitmap Image
         {
@@ -278,7 +278,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Horizontal scroll offset, kept inside the scroll range
+        /// Horizontal scroll offset, kept inside the scroll range
         /// </summary>
         public int HOffset
         {
@@ -291,7 +291,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Vertical scroll offset, kept inside the scroll range
+        /// Vertical scroll offset, kept inside the scroll range
         /// </summary>
         public int VOffset
         {
@@ -310,7 +310,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Size the image is drawn at before the zoom: its own size (1:1) or the view size
+        /// Size the image is drawn at before the zoom: its own size (1:1) or the view size
         /// </summary>
         private Size DrawnSize
         {
@@ -318,7 +318,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0)
+        /// Parameter for drawing
         /// </summary>
         public InterpolationMode InterpolationMode
         {
@@ -335,7 +335,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Flag if to use the mouse wheel to zoom or to offset
+        /// Flag if to use the mouse wheel to zoom or to offset
         /// </summary>
         public bool UseMouseWheelForZoom
         {
@@ -344,7 +344,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Flag if to auto toggle mouse wheel functionality
+        /// Flag if to auto toggle mouse wheel functionality
         /// </summary>
         public bool AutoToggleMouseWheeFunction
         {
@@ -353,7 +353,7 @@ namespace com.mivenia.framework.gui.controls
         }
 
         /// <summary>
-        /// (0) Flag if to keep settings of zoom when loading another image
+        /// Flag if to keep settings of zoom when loading another image
         /// </summary>
         public bool KeepZoomOnLoadImage
         {
